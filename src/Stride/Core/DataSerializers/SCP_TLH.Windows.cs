@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Runtime.InteropServices;
 using Stride.Core;
 using Stride.Core.Reflection;
 using Stride.Core.Serialization;
@@ -13,7 +12,6 @@ namespace Stride.Core.DataSerializers
     /// The initializer runs at order -1000, ahead of higher-ordered module initializers, so
     /// serializers are registered before other startup code needs them.
     /// </summary>
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     public static class SCP_TLH_WindowsSerializerFactory
     {
         /// <summary>
